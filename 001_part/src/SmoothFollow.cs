@@ -3,6 +3,10 @@ using UnityEngine;
 [System.Serializable]
 public partial class SmoothFollow : UnityEngine.MonoBehaviour
 {
+    public UnityEngine.GameObject objective;
+    public float heightDamping;
+    public float rotationDamping;
+
     public SmoothFollow()
     {
         this.heightDamping = 2f;
